@@ -221,7 +221,7 @@ namespace AcqMod730.FornituraInpsTesoro7304.Utils.Converter
 
                 // Only an explicit value of 1 counts as cancellation.
                 result.ANNULLAMENTO = (source.AltriDati.AnnullamentoSpecified
-                    && source.AltriDati.Annullamento == 1) ? "1" : "0";
+                    && source.AltriDati.Annullamento == Annullamento_TypeEnum.Item1) ? "1" : "0";
             }
 
             if (source.DatiContabili7304 != null)
