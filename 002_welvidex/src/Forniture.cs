@@ -95,7 +95,7 @@ namespace welvidex
                     {
                         // Types "1", "2" and "3" are integrative; every other value, including
                         // empty, is reported as ordinary.
-                        switch (tp.IDFORNITURA)
+                        switch (tp.INTEGRATIVO)
                         {
                             case "1":
                                 testo = testo + string.Format("\r\n- {0} di tipo Integrativo di tipo '1' {1}", tp.TotaleDocumenti, tp.IDRETTIFICA == "0" ? "Originario" : "Rettificativo");

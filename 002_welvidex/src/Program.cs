@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Windows.Forms;
+
+namespace welvidex
+{
+    static class Program
+    {
+        private const string titolo = "INPS :: Assistenza Fiscale";
+
+        /// <summary>
+        /// Punto di ingresso principale dell'applicazione.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new frmMainTab());
+        }
+
+        public static void messaggio(string testo)
+        {
+            MessageBox.Show(testo, titolo, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
+        /// true se l'utente risponde Sì
+        /// </summary>
+        public static bool domanda(string testo)
+        {
+            return MessageBox.Show(testo, titolo, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+        }
+
+        /// <summary>
+        /// apre il file con il programma associato dal desktop
+        /// </summary>
+        public static void startProcess(string nomeFile)
+        {
+            Process.Start(nomeFile);
+        }
+    }
+
+    public static class Estensioni
+    {
+        /// <summary>
+        /// elementi della collezione separati da separator
+        /// </summary>
+        public static string ToString(this ICollection<string> elementi, string separator)
+        {
+            return string.Join(separator, elementi);
+        }
+    }
+}
