@@ -34,11 +34,19 @@ namespace welvidex
         }
 
         /// <summary>
-        /// apre il file con il programma associato dal desktop
+        /// apre il file con il programma associato dal desktop: su Windows l'associazione del
+        /// tipo di file, sotto Mono xdg-open
         /// </summary>
         public static void startProcess(string nomeFile)
         {
-            Process.Start(nomeFile);
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", "\"" + nomeFile + "\"");
+            }
+            else
+            {
+                Process.Start(nomeFile);
+            }
         }
     }
 

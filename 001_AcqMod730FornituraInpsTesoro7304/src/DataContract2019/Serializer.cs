@@ -13,9 +13,9 @@ namespace AcqMod730.DataContract2019
     /// </summary>
     public static class Serializer
     {
-        private const string elementoKO = "ERRXSD - Elemento {0} non previsto. Riga {1}, posizione {2}.";
-        private const string attributoKO = "ERRXSD - Attributo {0} non previsto. Riga {1}, posizione {2}.";
-        private const string valoreKO = "ERRXSD - {0} Riga {1}, posizione {2}.";
+        private const string elementoKO = "ERRXSD - Elemento {0} non previsto. Riga {1}.";
+        private const string attributoKO = "ERRXSD - Attributo {0} non previsto. Riga {1}.";
+        private const string valoreKO = "ERRXSD - {0} Riga {1}.";
 
         public static List<string> Errors = new List<string>();
         public static List<string> Warnings = new List<string>();
@@ -32,8 +32,8 @@ namespace AcqMod730.DataContract2019
             Warnings.Clear();
 
             XmlSerializer serializer = new XmlSerializer(typeof(T));
-            serializer.UnknownElement += (s, e) => Errors.Add(string.Format(elementoKO, e.Element.Name, lineNumber + e.LineNumber - 1, e.LinePosition));
-            serializer.UnknownAttribute += (s, e) => Errors.Add(string.Format(attributoKO, e.Attr.Name, lineNumber + e.LineNumber - 1, e.LinePosition));
+            serializer.UnknownElement += (s, e) => Errors.Add(string.Format(elementoKO, e.Element.Name, lineNumber + e.LineNumber - 1));
+            serializer.UnknownAttribute += (s, e) => Errors.Add(string.Format(attributoKO, e.Attr.Name, lineNumber + e.LineNumber - 1));
 
             using (XmlTextReader reader = new XmlTextReader(new StringReader(xml)))
             {
@@ -44,7 +44,7 @@ namespace AcqMod730.DataContract2019
                 catch (InvalidOperationException ex)
                 {
                     Exception causa = ex.InnerException ?? ex;
-                    Errors.Add(string.Format(valoreKO, causa.Message, lineNumber + reader.LineNumber - 1, reader.LinePosition));
+                    Errors.Add(string.Format(valoreKO, causa.Message, lineNumber + reader.LineNumber - 1));
                     return null;
                 }
             }
