@@ -1,8 +1,8 @@
 namespace welvidex.Properties
 {
     /// <summary>
-    /// Impostazioni del programma: quelle dell'installazione (applicazione) e quelle dell'utente,
-    /// che Save() conserva. I valori predefiniti sono anche nel file .config.
+    /// Impostazioni del programma: quelle dell'installazione (applicazione), con i valori nel file
+    /// .config, e quelle dell'utente, che Save() conserva.
     /// </summary>
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
