@@ -218,6 +218,19 @@ namespace Tests
         }
 
         [Fact]
+        public void ImpostazioniSalvateConservanoIPredefiniti()
+        {
+            var impostazioni = welvidex.Properties.Settings.Default;
+            impostazioni.pathDike = stubDike;
+
+            impostazioni.Save();
+            var rilette = new welvidex.Properties.Settings();
+
+            Assert.Equal(stubDike, rilette.pathDike);
+            Assert.Equal(CfInps, rilette.CodiceFiscaleINPS);
+        }
+
+        [Fact]
         public void VerificaDiUnFileNonFirmato()
         {
             var ex = Assert.Throws<Exception>(() => FileManager.VerificaFile(Scrivi("non firmato"), Path.Combine(Cartella(), "estratto")));
