@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Forms;
 
@@ -47,17 +46,6 @@ namespace welvidex
             {
                 Process.Start(nomeFile);
             }
-        }
-    }
-
-    public static class Estensioni
-    {
-        /// <summary>
-        /// elementi della collezione separati da separator
-        /// </summary>
-        public static string ToString(this ICollection<string> elementi, string separator)
-        {
-            return string.Join(separator, elementi);
         }
     }
 }
