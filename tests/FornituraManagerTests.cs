@@ -37,6 +37,9 @@ namespace Tests
         public void FornituraOrdinariaValida()
         {
             var documenti = Leggi(Path.Combine("Data", "fornitura.xml"), out var intestazione);
+            // il totale letto per primo avvia anch'esso la prima lettura
+            using (var fm = new FornituraManager(Path.Combine("Data", "fornitura.xml"), CfInps, 0, 0))
+                Assert.Equal(2, fm.TotaleDocumenti);
 
             Assert.Empty(intestazione.Errors);
             Assert.Empty(intestazione.Warnings);
@@ -126,6 +129,9 @@ namespace Tests
             string rimborsare = Importo("IrpefRimborsare", 20, 20);
 
             var doc = LeggiUno(Documento("A", Ordinario(trattenere, rimborsare, "<Debito>100</Debito>")));
+            // addizionali con il solo codice, senza importi
+            var senzaImporti = LeggiUno(Documento("B", Ordinario("<AddRegTrattenere><CodiceRegioneDichiarante>5</CodiceRegioneDichiarante></AddRegTrattenere>"
+                + "<AddComTrattenere><CodiceComuneDichiarante>H501</CodiceComuneDichiarante></AddComTrattenere>")));
 
             Assert.Equal(new[]
             {
@@ -135,6 +141,7 @@ namespace Tests
                 "ERR005 - Addizionale comunale da trattenere: codice comune coniuge non specificato.",
                 "ERR009 - Conguaglio da trattenere: importo dichiarato 100 diverso da importo calcolato 95.",
             }, doc.Errors);
+            Assert.Empty(senzaImporti.Errors);
         }
 
         [Fact]

@@ -199,7 +199,19 @@ namespace AcqMod730.FornituraInpsTesoro7304
 
         public int TotaleDocumenti
         {
-            get { return totaleDocumenti; }
+            get
+            {
+                if (!isComponentInitialized)
+                {
+                    try
+                    {
+                        InitializeComponent();
+                    }
+                    catch (Exception e)
+                    { throw e; }
+                }
+                return totaleDocumenti;
+            }
         }
 
         /// <summary>

@@ -193,46 +193,46 @@ namespace AcqMod730.FornituraInpsTesoro7304.Utils
         }
         /// <summary>
         /// Reports a missing municipal code for the taxpayer and the spouse separately.
-        /// ImportoAddizionale is dereferenced without a null check.
+        /// A missing ImportoAddizionale reads as no amount.
         /// </summary>
         private static void ControlloAddCom(Importi_Trattenere_7304_TypeAddComAccontoTrattenere Add)
         {
             if (Add != null)
             {
-                if (!ControlloAddizionali(Add.CodiceComuneDichiarante, Add.ImportoAddizionale.ImportoDichiarante)) Errors.Add(String.Format(comuneKO, AddComAccontoTrattenere, dichiarante));
-                if (!ControlloAddizionali(Add.CodiceComuneConiuge, Add.ImportoAddizionale.ImportoConiuge)) Errors.Add(String.Format(comuneKO, AddComAccontoTrattenere, coniuge));
+                if (!ControlloAddizionali(Add.CodiceComuneDichiarante, Add.ImportoAddizionale?.ImportoDichiarante)) Errors.Add(String.Format(comuneKO, AddComAccontoTrattenere, dichiarante));
+                if (!ControlloAddizionali(Add.CodiceComuneConiuge, Add.ImportoAddizionale?.ImportoConiuge)) Errors.Add(String.Format(comuneKO, AddComAccontoTrattenere, coniuge));
             }
         }
         private static void ControlloAddCom(Importi_Trattenere_7304_TypeAddComTrattenere Add)
         {
             if (Add != null)
             {
-                if (!ControlloAddizionali(Add.CodiceComuneDichiarante, Add.ImportoAddizionale.ImportoDichiarante)) Errors.Add(String.Format(comuneKO, AddComTrattenere, dichiarante));
-                if (!ControlloAddizionali(Add.CodiceComuneConiuge, Add.ImportoAddizionale.ImportoConiuge)) Errors.Add(String.Format(comuneKO, AddComTrattenere, coniuge));
+                if (!ControlloAddizionali(Add.CodiceComuneDichiarante, Add.ImportoAddizionale?.ImportoDichiarante)) Errors.Add(String.Format(comuneKO, AddComTrattenere, dichiarante));
+                if (!ControlloAddizionali(Add.CodiceComuneConiuge, Add.ImportoAddizionale?.ImportoConiuge)) Errors.Add(String.Format(comuneKO, AddComTrattenere, coniuge));
             }
         }
         private static void ControlloAddCom(Importi_Rimborsare_7304_TypeAddComRimborsare Add)
         {
             if (Add != null)
             {
-                if (!ControlloAddizionali(Add.CodiceComuneDichiarante, Add.ImportoAddizionale.ImportoDichiarante)) Errors.Add(String.Format(comuneKO, AddComRimborsare, dichiarante));
-                if (!ControlloAddizionali(Add.CodiceComuneConiuge, Add.ImportoAddizionale.ImportoConiuge)) Errors.Add(String.Format(comuneKO, AddComRimborsare, coniuge));
+                if (!ControlloAddizionali(Add.CodiceComuneDichiarante, Add.ImportoAddizionale?.ImportoDichiarante)) Errors.Add(String.Format(comuneKO, AddComRimborsare, dichiarante));
+                if (!ControlloAddizionali(Add.CodiceComuneConiuge, Add.ImportoAddizionale?.ImportoConiuge)) Errors.Add(String.Format(comuneKO, AddComRimborsare, coniuge));
             }
         }
         private static void ControlloAddReg(Importi_Trattenere_7304_TypeAddRegTrattenere Add)
         {
             if (Add != null)
             {
-                if (!ControlloAddizionali(Add.CodiceRegioneDichiaranteSpecified, Add.ImportoAddizionale.ImportoDichiarante)) Errors.Add(String.Format(regioneKO, AddRegTrattenere, dichiarante));
-                if (!ControlloAddizionali(Add.CodiceRegioneConiugeSpecified, Add.ImportoAddizionale.ImportoConiuge)) Errors.Add(String.Format(regioneKO, AddRegTrattenere, coniuge));
+                if (!ControlloAddizionali(Add.CodiceRegioneDichiaranteSpecified, Add.ImportoAddizionale?.ImportoDichiarante)) Errors.Add(String.Format(regioneKO, AddRegTrattenere, dichiarante));
+                if (!ControlloAddizionali(Add.CodiceRegioneConiugeSpecified, Add.ImportoAddizionale?.ImportoConiuge)) Errors.Add(String.Format(regioneKO, AddRegTrattenere, coniuge));
             }
         }
         private static void ControlloAddReg(Importi_Rimborsare_7304_TypeAddRegRimborsare Add)
         {
             if (Add != null)
             {
-                if (!ControlloAddizionali(Add.CodiceRegioneDichiaranteSpecified, Add.ImportoAddizionale.ImportoDichiarante)) Errors.Add(String.Format(regioneKO, AddRegRimborsare, dichiarante));
-                if (!ControlloAddizionali(Add.CodiceRegioneConiugeSpecified, Add.ImportoAddizionale.ImportoConiuge)) Errors.Add(String.Format(regioneKO, AddRegRimborsare, coniuge));
+                if (!ControlloAddizionali(Add.CodiceRegioneDichiaranteSpecified, Add.ImportoAddizionale?.ImportoDichiarante)) Errors.Add(String.Format(regioneKO, AddRegRimborsare, dichiarante));
+                if (!ControlloAddizionali(Add.CodiceRegioneConiugeSpecified, Add.ImportoAddizionale?.ImportoConiuge)) Errors.Add(String.Format(regioneKO, AddRegRimborsare, coniuge));
             }
         }
 
