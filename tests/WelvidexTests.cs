@@ -92,10 +92,16 @@ namespace Tests
             Assert.Contains("- 2 di tipo Ordinario Originario", log);
             Assert.Contains("File da firmare:", log);
 
-            // una seconda compressione non sovrascrive la prima
+            // una seconda compressione non sovrascrive la prima né uno zip rimasto da prima
+            string zipRimasto = Path.ChangeExtension(fi.nomeOriginale, ".zip");
+            File.WriteAllText(zipRimasto, "vecchio");
             fi.nomeCompleto = fi.nomeOriginale;
             Assert.True(Forniture.comprimiFile(fi));
             Assert.Equal("fornitura_0001.zip.b9c", fi.nome);
+            Assert.Equal("vecchio", File.ReadAllText(zipRimasto));
+            FileManager.RimuoviDelimitatori(fi.nomeCompleto, Path.Combine(cartella, "f2.zip"));
+            FileManager.UnZip(Path.Combine(cartella, "f2.zip"), cartella);
+            Assert.True(File.Exists(Path.Combine(cartella, "fornitura_0001.xml")));
         }
 
         [Fact]
@@ -170,6 +176,14 @@ namespace Tests
             Assert.Equal("fornitura.zip.b9c.p7m", fi.nome);
             Assert.False(File.Exists(daFirmare));
             Assert.Equal(compresso, ContenutoFirmato(fi.nomeCompleto));
+
+            // firmando di nuovo la stessa fornitura la firma precedente resta
+            fi.nomeCompleto = fi.nomeOriginale;
+            Assert.True(Forniture.comprimiFile(fi));
+            compresso = File.ReadAllBytes(fi.nomeCompleto);
+            Assert.True(Forniture.firmaFile(fi, certificato));
+            Assert.Equal("fornitura_0001.zip.b9c.p7m", fi.nome);
+            Assert.Equal(compresso, ContenutoFirmato(fi.nomeCompleto));
         }
 
         [Fact]
@@ -215,6 +229,20 @@ namespace Tests
             Assert.Equal(compresso, ContenutoFirmato(fi.nomeCompleto));
             Assert.Equal(1, senzaFile.numeroErrori);
             Assert.Contains("ERRORE: File da firmare non trovato", Log(senzaFile));
+
+            // di nuovo: il programma firma il file appena compresso, non quello rimasto da prima
+            fi.nomeCompleto = fi.nomeOriginale;
+            Assert.True(Forniture.comprimiFile(fi));
+            compresso = File.ReadAllBytes(fi.nomeCompleto);
+            Assert.True(Forniture.firmaDaSmartCard(fi, Cartella()));
+            Assert.Equal("fornitura_0001.zip.b9c.p7m", fi.nome);
+            Assert.Equal(compresso, ContenutoFirmato(fi.nomeCompleto));
+
+            // senza il programma di firma nulla è firmato
+            welvidex.Properties.Settings.Default.pathDike = stubDike + ".mancante";
+            TabFileItem senzaProgramma = DaFirmare();
+            Assert.False(Forniture.firmaDaSmartCard(senzaProgramma, Cartella()));
+            Assert.Equal("fornitura.zip.b9c", senzaProgramma.nome);
         }
 
         [Fact]

@@ -265,8 +265,9 @@ namespace welvidex
             string nomeDestinazione = Path.Combine(cartellaDestinazione, Path.ChangeExtension(nomeOriginale, ".zip"));
             string nomeConDelimitatori = Path.Combine(cartellaDestinazione, Path.ChangeExtension(nomeOriginale, ".zip.b9c"));
 
-            // Picks a free name up front so an earlier .zip.b9c is never overwritten; the plain
-            // .zip name is made unique again inside Zip.
+            // Picks free names up front so an earlier .zip or .zip.b9c is never overwritten and
+            // Zip writes under the name checked below.
+            nomeDestinazione = FileManager.RinominaFile(nomeDestinazione);
             nomeConDelimitatori = FileManager.RinominaFile(nomeConDelimitatori);
 
             fi.numeroErrori = 0;
@@ -277,8 +278,6 @@ namespace welvidex
                 fi.addInfo(string.Format("\r\n\r\n\r\nCompressione file: {0}\r\n\r\n", DateTime.Now));
                 FileManager.Zip(fi.nomeCompleto, nomeDestinazione, 2048);
 
-                // Zip may have written to a renamed path if a .zip with the same name already
-                // existed, so this check only finds the file written under the unrenamed name.
                 if (File.Exists(nomeDestinazione))
                 {
                     // Passing true deletes the intermediate .zip, leaving only the delimited file.
@@ -321,6 +320,9 @@ namespace welvidex
 
             string nomeOriginale = Path.GetFileName(fi.nomeOriginale);
             string nomeFirmato = Path.Combine(cartellaDestinazione, Path.ChangeExtension(nomeOriginale, ".zip.b9c.p7m"));
+            // A free name is picked here, so an earlier signed file is kept and Sign writes under
+            // the name given to fi.nomeCompleto below.
+            nomeFirmato = FileManager.RinominaFile(nomeFirmato);
             bool esito = true;
 
             fi.numeroErrori = 0;
@@ -329,8 +331,6 @@ namespace welvidex
             try
             {
                 fi.addInfo(string.Format("Firma file\r\n{0}\r\nin\r\n{1}", fi.nomeCompleto, nomeFirmato));
-                // Sign may write to a renamed path if nomeFirmato already exists, while
-                // fi.nomeCompleto below is set to the unrenamed name.
                 FileManager.Sign(fi.nomeCompleto, nomeFirmato, certificato, true); // elimina il file non firmato
             }
             catch (Exception ex)
@@ -348,8 +348,8 @@ namespace welvidex
         }
 
         /// <summary>
-        /// Signs through the external tool named in the pathDike setting; if that executable is
-        /// missing nothing is done and the method still returns true.
+        /// Signs fi.nomeCompleto through the external tool named in the pathDike setting; if that
+        /// executable is missing nothing is signed and an error is added.
         /// </summary>
         public static bool firmaDaSmartCard(DTO.TabFileItem fi, string pathDati)
         {
@@ -359,11 +359,10 @@ namespace welvidex
                 cartellaDestinazione = fi.percorso;
             }
 
-            string nomeOriginale = Path.GetFileName(fi.nomeOriginale);
-            // The input is rebuilt from the original name instead of fi.nomeCompleto, so it does
-            // not follow a _NNNN rename done during compression.
-            string nomeZipDelimitato = Path.Combine(cartellaDestinazione, Path.ChangeExtension(nomeOriginale, ".zip.b9c"));
-            string nomeFirmato = Path.Combine(cartellaDestinazione, Path.ChangeExtension(nomeOriginale, ".zip.b9c.p7m"));
+            // The input is the file comprimiFile just wrote, which may carry a _NNNN rename; the
+            // tool writes <input name>.p7m in the destination folder.
+            string nomeZipDelimitato = fi.nomeCompleto;
+            string nomeFirmato = Path.Combine(cartellaDestinazione, Path.GetFileName(nomeZipDelimitato) + ".p7m");
             bool esito = true;
             string pathFirma = Properties.Settings.Default.pathDike;
             
@@ -376,10 +375,6 @@ namespace welvidex
                     {
                         Directory.CreateDirectory(pathDikeLog);
                     }
-
-                    // The expected output name is adjusted only to pick the name to look for
-                    // afterwards; the tool receives only the destination folder, not this name.
-                    nomeFirmato = FileManager.RinominaFile(nomeFirmato);                    
 
                     // The log file is named after the file's MD5, so runs on the same content
                     // reuse one log; the old one is deleted so a stale message is never reported.
@@ -395,6 +390,7 @@ namespace welvidex
                     // Blocks the UI thread until the external tool exits, with no timeout.
                     p.WaitForExit();
                     int result = p.ExitCode;
+                    p.Dispose();
                     // Success needs both exit code 0 and the expected output file to exist.
                     if (result != 0 || !File.Exists(nomeFirmato))
                     {
@@ -412,6 +408,11 @@ namespace welvidex
                         fi.addError(msg);
                         esito = false;
                     }
+                }
+                else
+                {
+                    fi.addError("Il percorso indicato per il programma DIKE non è corretto: " + pathFirma);
+                    esito = false;
                 }
             }
             catch (Exception ex)

@@ -1056,6 +1056,8 @@ namespace welvidex
                                     {
                                         break;
                                     }
+                                    // The run goes on, so the button reads as a stop request again.
+                                    Forniture.PreparazioneInCorso = true;
                                 }
 
                             }
