@@ -203,12 +203,7 @@ namespace AcqMod730.FornituraInpsTesoro7304
             {
                 if (!isComponentInitialized)
                 {
-                    try
-                    {
-                        InitializeComponent();
-                    }
-                    catch (Exception e)
-                    { throw e; }
+                    InitializeComponent();
                 }
                 return totaleDocumenti;
             }
